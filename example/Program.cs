@@ -26,9 +26,9 @@ namespace ApiProtocol.Example
 			request.store_type	= store;
 			request.product_id	= args[2];
 
-			// コマンド名はリクエストクラスの ProtocolMember から読む
 			// フィールドを含め、引用符や日本語はそのまま読める形で出す
 			var options	= new JsonSerializerOptions { IncludeFields = true, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+			// コマンド名はリクエストクラスの ProtocolMember から読む
 			var member	= (ProtocolMember)Attribute.GetCustomAttribute(typeof(ApiPayOrderRequest), typeof(ProtocolMember));
 			var command	= new ApiCommand();
 			command.cmd		= member.Command;
